@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class SectionPanelOne : MonoBehaviour {
+
+	
+	void Start () {
+	guiTexture.pixelInset=new Rect (-Screen.width/6.666f,-Screen.height/4,Screen.width/3.333f,Screen.height/2);
+	}
+	
+	
+	void Update () {
+	
+	}
+}
