@@ -53,15 +53,14 @@ public class kontrol : MonoBehaviour
 		score1+=startspeed*Time.deltaTime;
 		score1int=(int)score1;
 		
-		// Speed is clamped to 200 to 700 before this frame's pedal change, so it can overshoot by
-		// one frame's step.
-		if(startspeed<=200)startspeed=200;
-		if(startspeed>=700)startspeed=700;
-		
 		if(ileri==true)startspeed+=Time.deltaTime*100;
 		if(geri==true)startspeed-=Time.deltaTime*100;
 		// With no pedal held the car slows by 10 per second, down to the 200 floor.
 		if(ileri==false&&geri==false)startspeed-=Time.deltaTime*10;
+		
+		// Speed is clamped to 200 to 700 after this frame's pedal change.
+		if(startspeed<=200)startspeed=200;
+		if(startspeed>=700)startspeed=700;
 		
 		// Keeps the car on the road between x -13.5 and 13.2.
 		if(transform.position.x<=-13.5f)
