@@ -23,6 +23,13 @@ public class JobTests {
 		Run("load "+scene);
 	}
 
+	/// <summary>The score text stays the same over a second of frames.</summary>
+	static void AssertScoreStands () {
+		string score=Find("score").guiText.text;
+		Run("wait 1");
+		Assert.Equal(score,Find("score").guiText.text);
+	}
+
 	/// <summary>Steers to the right edge, clear of every lane of traffic.</summary>
 	static void Aside () { Run("tilt 1","wait 0.5","tilt 0"); }
 
@@ -136,9 +143,7 @@ public class JobTests {
 		Assert.Equal(0,Time.timeScale);
 		Assert.All(Shown(pauseMenu),Assert.True);
 		Assert.All(Shown(controls),Assert.False);
-		string score=Find("score").guiText.text;
-		Run("wait 1");
-		Assert.Equal(score,Find("score").guiText.text);
+		AssertScoreStands();
 	}
 
 	[Fact]
@@ -179,9 +184,7 @@ public class JobTests {
 		Assert.Equal(0,Time.timeScale);
 		Assert.All(Shown("gameover","menu","restart","exit","siyahgolgegenis"),Assert.True);
 		Assert.All(Shown(controls),Assert.False);
-		string score=Find("score").guiText.text;
-		Run("wait 1");
-		Assert.Equal(score,Find("score").guiText.text);
+		AssertScoreStands();
 	}
 
 	[Fact]
