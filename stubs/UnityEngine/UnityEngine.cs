@@ -160,7 +160,7 @@ public class Random {
 	public static int Range (int min, int max) { return random.Next(min,max); }
 }
 
-public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+public enum TouchPhase { Began, Stationary, Ended }
 
 public struct Touch {
 	public TouchPhase phase;
