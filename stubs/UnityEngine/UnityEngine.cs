@@ -209,16 +209,16 @@ public static class Engine {
 			pending=-1;
 			builders[Application.loadedLevel]();
 		}
-		foreach(Component b in Behaviours()) if(!b.awoken && Live(b)) { b.awoken=true; Send(b,"Awake"); }
-		foreach(Component b in Behaviours()) if(!b.started && Live(b)) {
+		foreach(Component b in Behaviours()) if(!b.awoken && Live(b.gameObject)) { b.awoken=true; Send(b,"Awake"); }
+		foreach(Component b in Behaviours()) if(!b.started && Live(b.gameObject)) {
 			b.started=true;
 			IEnumerator body=Send(b,"Start") as IEnumerator;
 			if(body!=null) Resume(new Routine{owner=b,body=body});
 		}
 		Time.deltaTime=seconds*Time.timeScale;
 		clock+=Time.deltaTime;
-		foreach(Component b in Behaviours()) if(b.started && Live(b)) Send(b,"Update");
-		foreach(Routine r in routines.ToArray()) if(clock>=r.until && Live(r.owner)) { routines.Remove(r); Resume(r); }
+		foreach(Component b in Behaviours()) if(b.started && Live(b.gameObject)) Send(b,"Update");
+		foreach(Routine r in routines.ToArray()) if(clock>=r.until && Live(r.owner.gameObject)) { routines.Remove(r); Resume(r); }
 		Triggers();
 		objects.RemoveAll(o => o.destroyed);
 	}
@@ -227,7 +227,7 @@ public static class Engine {
 	public static void Click (Vector2 point) {
 		GameObject top=null;
 		foreach(GameObject o in objects)
-			if(o.guiTexture!=null && o.active && !o.destroyed && o.guiTexture.HitTest(point)
+			if(o.guiTexture!=null && Live(o) && o.guiTexture.HitTest(point)
 			   && (top==null || o.transform.position.z>top.transform.position.z)) top=o;
 		if(top==null) return;
 		Broadcast(top,"OnMouseDown");
@@ -243,11 +243,11 @@ public static class Engine {
 
 	static void Triggers () {
 		List<Collider> all=new List<Collider>();
-		foreach(GameObject o in objects) if(o.active && !o.destroyed && o.GetComponent<Collider>()!=null) all.Add(o.GetComponent<Collider>());
+		foreach(GameObject o in objects) if(Live(o) && o.GetComponent<Collider>()!=null) all.Add(o.GetComponent<Collider>());
 		HashSet<KeyValuePair<Collider,Collider>> now=new HashSet<KeyValuePair<Collider,Collider>>();
 		for(int i=0; i<all.Count; i++) for(int j=i+1; j<all.Count; j++) {
 			Collider a=all[i], b=all[j];
-			if(a.gameObject.destroyed || b.gameObject.destroyed || !Overlap(a,b)) continue;
+			if(!Live(a.gameObject) || !Live(b.gameObject) || !Overlap(a,b)) continue;
 			KeyValuePair<Collider,Collider> pair=new KeyValuePair<Collider,Collider>(a,b);
 			now.Add(pair);
 			if(touching.Contains(pair)) continue;
@@ -268,10 +268,10 @@ public static class Engine {
 		return all;
 	}
 
-	static bool Live (Component b) { return b.gameObject.active && !b.gameObject.destroyed; }
+	static bool Live (GameObject o) { return o.active && !o.destroyed; }
 
 	static void Broadcast (GameObject o, string message, params object[] args) {
-		foreach(Component c in o.components.ToArray()) if(c is MonoBehaviour && Live(c)) Send(c,message,args);
+		foreach(Component c in o.components.ToArray()) if(c is MonoBehaviour && Live(o)) Send(c,message,args);
 	}
 
 	/// <summary>Calls the message by name, public or not, as Unity does.</summary>
