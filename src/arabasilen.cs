@@ -20,9 +20,8 @@ public class arabasilen : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider other)
 	{
-		bool expected=true;
 		// Oncoming car clones are destroyed on contact at any time.
 		if(other.gameObject.name=="gelenaraba(Clone)")Destroy(other.gameObject);
-		if(other.gameObject.name=="Place" && evsilen==expected)Destroy(other.gameObject);
+		if(other.gameObject.name=="Place" && evsilen==true)Destroy(other.gameObject);
 	}
 }

@@ -65,21 +65,15 @@ public class kontrol : MonoBehaviour
 		// Keeps the car on the road between x -13.5 and 13.2.
 		if(transform.position.x<=-13.5f)
 		{
-			float limit;
-			Vector3 position;
-			limit=-13.5f;
-			position=transform.position;
-			position.x=limit;
+			Vector3 position=transform.position;
+			position.x=-13.5f;
 			transform.position=position;
 		}
 		
 		if(transform.position.x>=13.2f)
 		{
-			float limit;
-			Vector3 position;
-			limit=13.2f;
-			position=transform.position;
-			position.x=limit;
+			Vector3 position=transform.position;
+			position.x=13.2f;
 			transform.position=position;
 		}
 		
