@@ -1,8 +1,6 @@
 using UnityEngine;
 
-[System.Serializable]
 public class exitt : MonoBehaviour {
-	public exitt () {}
 	public virtual void Start () {
 		// Half of width/4.615 is roughly width/9.23, so the button centres horizontally; at 1200
 		// pixels wide, x≈-130, width≈260.
@@ -16,6 +14,4 @@ public class exitt : MonoBehaviour {
 	public virtual void OnMouseUp () {
 		Application.Quit ();
 	}
-
-	public virtual void Main () {}
 }

@@ -1,8 +1,6 @@
 using UnityEngine;
 
-[System.Serializable]
 public class exitt2 : MonoBehaviour {
-	public exitt2 () {}
 	public virtual void Start () {
 		// Integer division: at 1200 pixels wide, x=-100 and width=200, exactly centring the button
 		// horizontally.
@@ -16,6 +14,4 @@ public class exitt2 : MonoBehaviour {
 	public virtual void OnMouseUp () {
 		Application.Quit ();
 	}
-
-	public virtual void Main () {}
 }
