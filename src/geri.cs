@@ -12,17 +12,17 @@ public class geri : MonoBehaviour {
 	void Update ()
 	{
 		
-		foreach (Touch ua in Input.touches)
+		foreach (Touch touch in Input.touches)
 		
 		{
 			// Only a held touch on the button brakes; any touch ending anywhere releases it.
-			if(ua.phase==TouchPhase.Stationary && buton.HitTest(ua.position))
+			if(touch.phase==TouchPhase.Stationary && buton.HitTest(touch.position))
 			{
 				car1.GetComponent<kontrol>().geri=true;
 				guiTexture.color= new Color32(80,80,80,128);
 			}
 			
-			else if(ua.phase==TouchPhase.Ended)
+			else if(touch.phase==TouchPhase.Ended)
 			{
 				car1.GetComponent<kontrol>().geri=false;
 				guiTexture.color= new Color32(135,135,135,128);
