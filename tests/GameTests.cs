@@ -6,8 +6,8 @@ using Xunit;
 // The engine's state is static, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization=true)]
 
-/// <summary>One test a job of shared/JOBS.md, then the rules they rest on, through the example's scenes and commands.</summary>
-public class JobTests {
+/// <summary>One test for each thing the player does, then the rules it rests on, through the example's scenes and commands.</summary>
+public class GameTests {
 	static GameObject Find (string name) { return Engine.objects.FirstOrDefault(o => o.name==name); }
 	static T Script<T> () where T : Component { return Engine.objects.Select(o => o.GetComponent<T>()).FirstOrDefault(c => c!=null); }
 	static kontrol Car { get { return Script<kontrol>(); } }
